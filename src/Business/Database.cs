@@ -152,7 +152,7 @@ namespace PocketTarot.Business
 			row = d.Tables["Cards"].NewRow();
 
 			row["ID"] = "9";
-			row["Name"] = "IV - The Hermit";
+			row["Name"] = "IX - The Hermit";
 			row["Type"] = "ma";
 			row["Image"] = "09.gif";
 			row["Meaning"] = "Introspection - Searching - Guidance - Solitude";
@@ -260,7 +260,7 @@ namespace PocketTarot.Business
 			row = d.Tables["Cards"].NewRow();
 
 			row["ID"] = "18";
-			row["Name"] = "XVII - The Moon";
+			row["Name"] = "XVIII - The Moon";
 			row["Type"] = "ma";
 			row["Image"] = "18.gif";
 			row["Meaning"] = "Fear - Illusion - Imagination - Bewilderment";
