@@ -39,6 +39,8 @@ namespace PocketTarot
 		/// </summary>
         protected override void Dispose(bool disposing)
 		{
+            if (disposing && background.Image != null)
+                background.Image.Dispose();
             base.Dispose(disposing);
 		}
 

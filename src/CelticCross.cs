@@ -52,6 +52,8 @@ namespace PocketTarot
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
+			if( disposing )
+				background.Image.Dispose();
 			base.Dispose( disposing );
 		}
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Specialized;
 using System.Data;
 using PocketTarot.Business;
 
@@ -715,7 +716,7 @@ namespace PocketTarot.Business
 			row["Name"] = "Cups, Five of";
 			row["Type"] = "mi";
 			row["Image"] = "c05.gif";
-			row["Meaning"] = "Self-Interest - Discord - Open Dishonor";
+			row["Meaning"] = "Loss - Bereavement - Regret";
 			row["Reverse"] = "";
 
 			Cards.Rows.Add(row);
@@ -1219,28 +1220,28 @@ namespace PocketTarot.Business
 		/// </summary>
 		public static int[] GetRandomCelticCross(int ArcanaNumber)
 		{
-			// The hashtable keys reject duplicates, which keeps the ten cards distinct.
-			Hashtable hash = new Hashtable();
+			// The dictionary keys reject duplicates, which keeps the ten cards distinct.
+			OrderedDictionary hash = new OrderedDictionary();
 			// Eleven slots are used so the array can be indexed by position ID, 1 to 10. Slot 0 is
 			// never written and stays 0, so callers must not read it as a card.
 			int[] _CurrentCelticCross = new int[11];
 
+			Random rnd = new Random();
+
 			while(hash.Count < 10)
 			{
-				Random rnd = new Random();
 				int rndNum = rnd.Next(ArcanaNumber);
 
 				// A repeated number is simply dropped and drawn again. The loop runs until exactly
 				// ten different numbers are held.
-				if (!hash.ContainsKey(rndNum))
+				if (!hash.Contains(rndNum))
 					hash.Add(rndNum,rndNum);
 			}
 
 			// Starts at 1 so that slot n holds the card for position "n".
 			int x = 1;
 
-			// Hashtable does not keep insertion order. The position a card lands in follows the
-			// table's internal order, not the order in which the cards were drawn.
+			// OrderedDictionary keeps insertion order, so each position gets the card drawn for it.
 			foreach(int _HashID in hash.Values)
 			{
 				_CurrentCelticCross[x] = _HashID;

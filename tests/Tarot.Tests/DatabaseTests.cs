@@ -73,6 +73,9 @@ namespace PocketTarot.Tests
 			int[] spread = Database.GetRandomCelticCross(10);
 			Assert.Equal(11, spread.Length);
 			Assert.Equal(Enumerable.Range(0, 10), spread.Skip(1).OrderBy(card => card));
+
+			// The demo deck holds exactly ten cards, so only the order can differ between readings.
+			Assert.True(Enumerable.Range(0, 20).Select(i => Database.GetRandomCelticCross(10)[1]).Distinct().Count() > 1);
 		}
 	}
 }
