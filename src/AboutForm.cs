@@ -90,7 +90,7 @@ namespace PocketTarot
 			this.Controls.Add(this.background);
 			this.Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
 			this.Text = "About...";
-            this.Load += new EventHandler(Form1_Load);
+            this.Load += new EventHandler(AboutForm_Load);
 		
 
 		
@@ -108,7 +108,7 @@ namespace PocketTarot
 		/// The resource name is the default namespace plus folder path and must match the embedded
 		/// file exactly.
 		/// </summary>
-		private void Form1_Load(object sender, System.EventArgs e)
+		private void AboutForm_Load(object sender, System.EventArgs e)
 		{
 			background.Image=new Bitmap(System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("PocketTarot.Images.hand.jpg"));
 		}
